@@ -1,17 +1,15 @@
 /*
- * The dropdown editor's widget: a dijit/form/Select with one option per selection, whose label
- * is the selection's icon markup.
+ * The dropdown editor: a dijit/form/Select with an option per selection, labelled by its icon.
  */
 define([
     "dojo/_base/declare",
-    "dojo/_base/array",
     "dijit/form/Select"
-], function (declare, array, Select)
+], function (declare, Select)
 {
     return declare([Select], {
         postMixInProperties: function ()
         {
-            this.options = array.map(this.selections || [], function (selection)
+            this.options = (this.selections || []).map(function (selection)
             {
                 return { value: selection.value, label: selection.text };
             });
