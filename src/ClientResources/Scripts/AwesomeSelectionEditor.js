@@ -1,10 +1,7 @@
 /*
  * The dropdown editor: a dijit/form/Select with an option per selection, labelled by its icon.
  */
-define([
-    "dojo/_base/declare",
-    "dijit/form/Select"
-], function (declare, Select)
+define(["dojo/_base/declare", "dijit/form/Select"], function (declare, Select)
 {
     return declare([Select], {
         postMixInProperties: function ()
