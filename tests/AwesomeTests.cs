@@ -32,7 +32,7 @@ namespace AddOn.Property.FontawesomeDropdown.Awesome.Tests
         [Fact]
         public void FactoryListsIconsWithNamesLongerThanThree()
         {
-            var file = Path.GetTempFileName();
+            var file = Path.GetRandomFileName();
             File.WriteAllText(file, @"<x><string name=""fa-home""/><string name=""fa""/><string name=""fa-star""/></x>");
             var selections = Selections(new AwesomeDropdownPathAttribute { Path = file });
             Assert.Equal(new object[] { "fa-home", "fa-star" }, selections.Select(s => s.Value));
