@@ -32,7 +32,7 @@ namespace AddOn.Property.FontawesomeDropdown.Awesome
             // it replaces the base.
             var absolutePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, attribute.Path);
             var document = XDocument.Load(absolutePath);
-            List<XElement> icons = document.Document?.Descendants("string").ToList() ?? new List<XElement>();
+            List<XElement> icons = document.Descendants("string").ToList();
 
             foreach(var icon in icons)
             {
