@@ -7,7 +7,6 @@ namespace AddOn.Property.FontawesomeDropdown.Awesome
 {
     public class AwesomeDropdownPathAttribute : Attribute
     {
-        public AwesomeDropdownPathAttribute() { }
         public string Path { get; set; }
     }
 }

@@ -14,10 +14,6 @@ namespace AddOn.Property.FontawesomeDropdown.Awesome
 {
     public class AwesomeSelectionFactory : ISelectionFactory
     {
-        public AwesomeSelectionFactory()
-        {
-        }
-
         public IEnumerable<ISelectItem> GetSelections(ExtendedMetadata metadata)
         {
             var attribute = metadata.Attributes.OfType<AwesomeDropdownPathAttribute>().FirstOrDefault();
